@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
-using landptf.util;
 using Progress;
 
 namespace Demo

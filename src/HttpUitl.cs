@@ -276,7 +276,7 @@ namespace Demo
                             level = 100;
                         }
                     }
-                    domain.Type = type;
+                    domain.Type = type + "";
                     domain.Level = level;
 
                     Console.WriteLine("url=" + domain.DomainUrl + ", speed=" + domain.Speed + ", type=" + type + ", level=" + level);

@@ -15,6 +15,10 @@ namespace Demo
     }
     #endregion
 
+    /// <summary>
+    /// Progress of LongTimeWork: the bar value, the route list once it is ready, and the status.
+    /// </summary>
+    public delegate void ValueChangedEventHandler(object sender, ValueEventArgs e, List<Domain> domainList, int status);
 
     /// <summary>
     /// Drives the loading bar. It goes 1–25 before the download, 26–50 after it, then 76–100 around

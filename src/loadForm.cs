@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Demo;
+
+namespace Progress
+{
+    /// <summary>
+    /// The reload dialog. As Login_Load does, it runs LongTimeWork off the UI thread and shows its
+    /// progress; when the work ends it keeps the final list in DomainList and closes with OK.
+    /// </summary>
+    public partial class loadForm : Form
+    {
+        private LoginConfig config;
+        public List<Domain> DomainList = null;
+
+        public loadForm(LoginConfig config)
+        {
+            this.config = config;
+            InitializeComponent();
+        }
+
+        private void loadForm_Load(object sender, EventArgs e)
+        {
+            LongTimeWork ltw = new LongTimeWork(config);
+            ltw.ValueChanged += workder_ValueChanged;
+            Action act = new Action(ltw.LongTimeMethod);
+            act.BeginInvoke(new AsyncCallback(AsyncCallback), act);
+        }
+
+        private void workder_ValueChanged(object sender, ValueEventArgs e, List<Domain> domainList, int status)
+        {
+            if (domainList != null)
+            {
+                DomainList = domainList;
+            }
+            Invoke((MethodInvoker) delegate
+            {
+                if (status == 1)
+                {
+                    lab_load.Text = "获取URL..";
+                }
+                else if (status == 2)
+                {
+                    lab_load.Text = "测速中...";
+                }
+                progressBarEx1.Value = e.Value;
+            });
+        }
+
+        private void AsyncCallback(IAsyncResult ar)
+        {
+            ((Action)ar.AsyncState).EndInvoke(ar);
+            Invoke((MethodInvoker) delegate
+            {
+                DialogResult = DialogResult.OK;
+            });
+        }
+    }
+}
