@@ -47,11 +47,11 @@ namespace Demo
                 //界面1
                 thiz.btn_one.BackgroundImage = getBtnBackgroundImage(domainList[0]);
                 long speed1 = domainList[0].Speed;
-                if (speed1 > 0)
+                if (speed1 >= 0)
                 {
                     // Pads with spaces so one- and two-digit times line up with three-digit ones:
-                    // 5 becomes "  5毫秒", 42 becomes " 42毫秒", 120 stays "120毫秒". A speed of zero or
-                    // less counts as unreachable.
+                    // 5 becomes "  5毫秒", 42 becomes " 42毫秒", 120 stays "120毫秒". A negative speed
+                    // means the route did not answer.
                     thiz.lab_one.Text = (speed1 < 10 ? "  " + speed1 : speed1 < 100 ? " " + speed1 : speed1 + "") + "毫秒";
                 }
                 else
@@ -63,7 +63,7 @@ namespace Demo
                 //界面2
                 thiz.btn_two.BackgroundImage = getBtnBackgroundImage(domainList[1]);
                 long speed2 = domainList[1].Speed;
-                if (speed2 > 0)
+                if (speed2 >= 0)
                 {
                     thiz.lab_two.Text = (speed2 < 10 ? "  " + speed2 : speed2 < 100 ? " " + speed2 : speed2 + "") + "毫秒";
                 }
@@ -75,7 +75,7 @@ namespace Demo
                 //界面3
                 thiz.btn_three.BackgroundImage = getBtnBackgroundImage(domainList[2]);
                 long speed3 = domainList[2].Speed;
-                if (speed3 > 0)
+                if (speed3 >= 0)
                 {
                     thiz.lab_three.Text = (speed3 < 10 ? "  " + speed3 : speed3 < 100 ? " " + speed3 : speed3 + "") + "毫秒";
                 }

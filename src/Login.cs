@@ -156,6 +156,7 @@ namespace Demo
             MethodInvoker mi = new MethodInvoker(() => {
                 this.Hide();
                 FormDemo fd = new FormDemo(domainList, config);
+                fd.FormClosed += delegate { this.Close(); };
                 fd.Show();
             });
             if (this.InvokeRequired) this.Invoke(mi);
