@@ -447,7 +447,7 @@ namespace Demo
 
         /// <summary>
         /// Reloads the routes through a modal dialog. loadStatus blocks a second dialog while one
-        /// is open. The display is refreshed only when the dialog returns OK.
+        /// is open. The stored list and the display are replaced only when the dialog returns OK.
         /// </summary>
         private void buttonM1_ButtonClick(object sender, EventArgs e)
         {
@@ -463,9 +463,11 @@ namespace Demo
                     Console.WriteLine(r1);
                     if (r1 == DialogResult.OK)
                     {
-                        initWidget(form.DomainList,this);
+                        domainList = form.DomainList;
+                        initWidget(domainList,this);
                   
                     }
+                    form.Dispose();
                     loadStatus = false;
                 }
 

@@ -200,7 +200,8 @@ namespace Demo
         }
         
         /// <summary>
-        /// Only entries with Status true are pinged. Successful pings are sorted fastest first.
+        /// Null or empty input shows a warning and returns null. Only entries with Status true are
+        /// pinged. Successful pings are sorted fastest first.
         /// Failed ones are appended in input order only to bring the list up to three. With fewer
         /// than three in total, a warning is shown, but the list is still returned.
         /// </summary>
@@ -213,6 +214,7 @@ namespace Demo
                 {
                     Application.Exit();
                 }
+                return null;
             }
             List<Domain> successNetList = new List<Domain>();
             List<Domain> failNetList = new List<Domain>();
@@ -320,7 +322,8 @@ namespace Demo
 
         /// <summary>
         /// Returns the round-trip time in ms on IPStatus.Success. It returns -1 for any other
-        /// status or any exception, such as a host that does not resolve. The timeout is 60 ms.
+        /// status or any exception, such as a host that does not resolve. The timeout is 5000 ms, so
+        /// every band, 3000 ms and over included, can be reached.
         /// </summary>
         private long getSpeed(ApiSpareDomain api)
         {
@@ -335,8 +338,9 @@ namespace Demo
                 options.DontFragment = true;
                 string data = "get speed by ping on loginer.";
                 byte[] buffer = System.Text.Encoding.ASCII.GetBytes(data);
-                int timeout = 60;
+                int timeout = 5000;
                 PingReply reply = pingSender.Send(ipOrUrl, timeout, buffer, options);
+                pingSender.Dispose();
                 if (reply.Status == IPStatus.Success)
                 {
                     ms = reply.RoundtripTime;
@@ -354,7 +358,7 @@ namespace Demo
 
         private string convertUrl(string urlString)
         {
-            return urlString.Replace("http://", "").Replace("https://", "").Replace("/", "");
+            return urlString.Replace("http://", "").Replace("https://", "").Split('/', ':')[0];
         }
     }
 }

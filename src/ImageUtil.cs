@@ -19,9 +19,11 @@ namespace Demo
                 filelength = (int)fs.Length; //获得文件长度 
                 Byte[] image = new Byte[filelength]; //建立一个字节数组 
                 fs.Read(image, 0, filelength); //按字节流读取 
-                System.Drawing.Image result = System.Drawing.Image.FromStream(fs);
                 fs.Close();
-                return new Bitmap(result);
+                using (System.Drawing.Image result = System.Drawing.Image.FromStream(new MemoryStream(image)))
+                {
+                    return new Bitmap(result);
+                }
             }
             return null;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using System.Threading;
 
 using System.Xml.Serialization;
@@ -149,9 +150,21 @@ namespace Demo
             
             //等待异步执行结束  
             Program.WriteLog("加载界面", "begin AsyncCallback...");
-            ((Action)ar.AsyncState).EndInvoke(ar);
-            // Reached only if LongTimeMethod finished, because EndInvoke rethrows any exception it
-            // raised.
+            try
+            {
+                ((Action)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (JsonException ex)
+            {
+                // EndInvoke rethrows the error that a body which is not a JSON array raised in
+                // LongTimeMethod: the user is warned and the program ends, as for an empty list.
+                Program.WriteLog("加载界面", "加载失败, ex=" + ex);
+                if (MessageBox.Show("抱歉,未同步到服务器的访问地址列表,请用浏览器直接访问!", "网络提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly) == DialogResult.OK)
+                {
+                    Application.Exit();
+                }
+                return;
+            }
             Program.WriteLog("加载界面", "invoker UI Thread");
             MethodInvoker mi = new MethodInvoker(() => {
                 this.Hide();

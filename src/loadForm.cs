@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using Demo;
 
 namespace Progress
@@ -50,7 +51,22 @@ namespace Progress
 
         private void AsyncCallback(IAsyncResult ar)
         {
-            ((Action)ar.AsyncState).EndInvoke(ar);
+            try
+            {
+                ((Action)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (JsonException ex)
+            {
+                // A body that is not a JSON array warns the user and closes without OK, so the
+                // route window keeps its routes.
+                Program.WriteLog("重新加载", "加载失败, ex=" + ex);
+                MessageBox.Show("抱歉,未同步到服务器的访问地址列表,请用浏览器直接访问!", "网络提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                Invoke((MethodInvoker) delegate
+                {
+                    DialogResult = DialogResult.Abort;
+                });
+                return;
+            }
             Invoke((MethodInvoker) delegate
             {
                 DialogResult = DialogResult.OK;
