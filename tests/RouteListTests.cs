@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Demo.Tests
@@ -25,7 +26,9 @@ namespace Demo.Tests
         {
             using (RouteServer server = new RouteServer(RouteServer.Routes))
             {
-                Assert.Equal(RouteServer.Routes, new HttpUitl().GetDomainList(server.Url));
+                // Off the test thread, as the program does, so that no synchronization context
+                // left by the window tests holds up the request.
+                Assert.Equal(RouteServer.Routes, Task.Run(() => new HttpUitl().GetDomainList(server.Url)).Result);
             }
         }
 
@@ -64,6 +67,14 @@ namespace Demo.Tests
         }
 
         [Fact]
+        public void CheckNetStatus_WarnsAndGivesNullWithoutAList()
+        {
+            List<Domain> domains = new List<Domain>();
+            Assert.Equal(1, Warnings.Close(() => domains = new HttpUitl().checkNetStatus(null)));
+            Assert.Null(domains);
+        }
+
+        [Fact]
         public void LongTimeMethod_ReportsProgressAndDeliversTheRankedList()
         {
             List<int> values = new List<int>();
@@ -78,7 +89,7 @@ namespace Demo.Tests
                     statuses.Add(status);
                     delivered = domainList ?? delivered;
                 };
-                work.LongTimeMethod();
+                Task.Run(() => work.LongTimeMethod()).Wait();
             }
 
             Assert.Equal(1, values.First());

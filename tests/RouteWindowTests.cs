@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Progress;
@@ -42,8 +43,10 @@ namespace Demo.Tests
             }
         }
 
-        [Fact]
-        public void OpenDefaultBrowserUrl_OpensOnlyWebAddresses()
+        /// <summary>
+        /// Puts first on PATH an iexplore.exe that writes each address it is given to the returned file.
+        /// </summary>
+        private static string BrowserOnPath()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
@@ -51,33 +54,63 @@ namespace Demo.Tests
             string browser = Path.Combine(folder, "iexplore.exe");
             File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
             Process.Start("chmod", "+x " + browser).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            try
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
+        private static string[] Opened(string opened)
+        {
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
             {
-                FormDemo.OpenDefaultBrowserUrl("ftp://127.0.0.1/route");
-                FormDemo.OpenDefaultBrowserUrl("http://127.0.0.1/route");
-                for (int i = 0; i < 100 && !File.Exists(opened); i++)
-                {
-                    Thread.Sleep(50);
-                }
-                Assert.Equal(new[] { "http://127.0.0.1/route" }, File.ReadAllLines(opened));
+                Thread.Sleep(50);
             }
-            finally
+            return File.ReadAllLines(opened);
+        }
+
+        private static void LeftClick(Control button)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        [Fact]
+        public void OpenDefaultBrowserUrl_OpensOnlyWebAddresses()
+        {
+            string opened = BrowserOnPath();
+            FormDemo.OpenDefaultBrowserUrl("ftp://127.0.0.1/route");
+            FormDemo.OpenDefaultBrowserUrl("http://127.0.0.1/route");
+            Assert.Equal(new[] { "http://127.0.0.1/route" }, Opened(opened));
+        }
+
+        [Fact]
+        public void Reload_ShowsTheNewRoutesAndTheButtonsOpenThem()
+        {
+            LoginConfig config = XmlUtil.loadConfig(AppDomain.CurrentDomain.BaseDirectory);
+            List<Domain> routes = new List<Domain> { Route(-1, "1", 20), Route(-1, "1", 20), Route(-1, "1", 20) };
+            string opened = BrowserOnPath();
+            using (RouteServer server = new RouteServer(RouteServer.Routes))
+            using (FormDemo form = new FormDemo(routes, config))
             {
-                Environment.SetEnvironmentVariable("PATH", path);
+                config.Api = server.Url;
+                form.Show();
+                LeftClick(form.Controls.Find("buttonM1", true)[0]);
+                Assert.Equal("  0毫秒", form.Controls["lab_one"].Text);
+                Assert.Equal("网络不通", form.Controls["lab_three"].Text);
+
+                LeftClick(form.Controls["btn_three"]);
+                Assert.Equal(new[] { "http://route.invalid/" }, Opened(opened));
             }
         }
 
         [Fact]
-        public void LoadForm_ReloadsTheRoutesAndClosesWithOk()
+        public void LoadForm_WarnsWhenTheListIsNotJson()
         {
-            using (RouteServer server = new RouteServer(RouteServer.Routes))
+            using (RouteServer server = new RouteServer("<html>503</html>"))
             using (loadForm form = new loadForm(new LoginConfig { Api = server.Url }))
             {
-                Assert.Equal(DialogResult.OK, form.ShowDialog());
-                Assert.Equal(3, form.DomainList.Count);
-                Assert.Equal("http://route.invalid", form.DomainList[2].DomainUrl);
+                DialogResult result = DialogResult.None;
+                Assert.Equal(1, Warnings.Close(() => result = form.ShowDialog()));
+                Assert.NotEqual(DialogResult.OK, result);
             }
         }
     }
