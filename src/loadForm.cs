@@ -60,9 +60,9 @@ namespace Progress
                 // A body that is not a JSON array warns the user and closes without OK, so the
                 // route window keeps its routes.
                 Program.WriteLog("重新加载", "加载失败, ex=" + ex);
-                MessageBox.Show("抱歉,未同步到服务器的访问地址列表,请用浏览器直接访问!", "网络提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 Invoke((MethodInvoker) delegate
                 {
+                    MessageBox.Show("抱歉,未同步到服务器的访问地址列表,请用浏览器直接访问!", "网络提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     DialogResult = DialogResult.Abort;
                 });
                 return;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Xunit;
 
 namespace Demo.Tests
@@ -26,9 +25,7 @@ namespace Demo.Tests
         {
             using (RouteServer server = new RouteServer(RouteServer.Routes))
             {
-                // Off the test thread, as the program does, so that no synchronization context
-                // left by the window tests holds up the request.
-                Assert.Equal(RouteServer.Routes, Task.Run(() => new HttpUitl().GetDomainList(server.Url)).Result);
+                Assert.Equal(RouteServer.Routes, new HttpUitl().GetDomainList(server.Url));
             }
         }
 
@@ -89,7 +86,7 @@ namespace Demo.Tests
                     statuses.Add(status);
                     delivered = domainList ?? delivered;
                 };
-                Task.Run(() => work.LongTimeMethod()).Wait();
+                work.LongTimeMethod();
             }
 
             Assert.Equal(1, values.First());
