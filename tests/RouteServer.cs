@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -19,32 +18,28 @@ namespace Demo.Tests
             "{\"DomainUrl\":\"http://route.invalid\",\"Status\":true,\"Remark\":\"c\"}," +
             "{\"DomainUrl\":\"http://127.0.0.2\",\"Status\":true,\"Remark\":\"d\"}]";
 
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly HttpListener listener = new HttpListener();
         public readonly string Url;
 
         public RouteServer(string body)
         {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/api/Config/GetSpareDomain";
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/api/Config/GetSpareDomain";
             byte[] bytes = Encoding.UTF8.GetBytes(body);
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n");
             new Thread(() =>
             {
                 try
                 {
                     while (true)
                     {
-                        using (TcpClient client = listener.AcceptTcpClient())
-                        using (NetworkStream stream = client.GetStream())
-                        {
-                            StreamReader request = new StreamReader(stream, Encoding.ASCII);
-                            while (request.ReadLine().Length > 0)
-                            {
-                                // Skips the request line and headers.
-                            }
-                            stream.Write(head, 0, head.Length);
-                            stream.Write(bytes, 0, bytes.Length);
-                        }
+                        HttpListenerContext context = listener.GetContext();
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
                     }
                 }
                 catch (Exception)
@@ -56,7 +51,7 @@ namespace Demo.Tests
 
         public void Dispose()
         {
-            listener.Stop();
+            listener.Close();
         }
     }
 }
