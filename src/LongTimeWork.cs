@@ -65,8 +65,8 @@ namespace Demo
                 OnValueChanged(args, domainList, -1);
             }
             Program.WriteLog("启动", "初始化...");
-            HttpUitl httpUitl = new HttpUitl();
-            jsonString = httpUitl.GetDomainList(url);
+            HttpUtil httpUtil = new HttpUtil();
+            jsonString = httpUtil.GetDomainList(url);
             Program.WriteLog("启动", "获得domain list json");
             for (int i = 25; i < 50; i++)
             {
@@ -74,7 +74,7 @@ namespace Demo
                 ValueEventArgs args = new ValueEventArgs() { Value = i + 1 };
                 OnValueChanged(args, domainList, ((i==25)?1:-1));
             }
-            ApiSpareDomain[] apis = httpUitl.ConvertXmlToObje(jsonString);
+            ApiSpareDomain[] apis = httpUtil.ConvertXmlToObje(jsonString);
             Program.WriteLog("启动", "把json转换为域名数组");
             
             for (int i = 75; i < 100; i++)
@@ -89,7 +89,7 @@ namespace Demo
                     Program.WriteLog("启动", "测速....");
                     // The pings block here at value 81. The list reaches the form only with the
                     // last event at 100.
-                    domainList = httpUitl.checkNetStatus(apis);
+                    domainList = httpUtil.checkNetStatus(apis);
                     OnValueChanged(args, null, -1);
                 }else{
                     Thread.Sleep(20);

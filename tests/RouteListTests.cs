@@ -25,14 +25,14 @@ namespace Demo.Tests
         {
             using (RouteServer server = new RouteServer(RouteServer.Routes))
             {
-                Assert.Equal(RouteServer.Routes, new HttpUitl().GetDomainList(server.Url));
+                Assert.Equal(RouteServer.Routes, new HttpUtil().GetDomainList(server.Url));
             }
         }
 
         [Fact]
         public void ConvertXmlToObje_ReadsEntriesAndGivesNullForBlankOrEmpty()
         {
-            HttpUitl http = new HttpUitl();
+            HttpUtil http = new HttpUtil();
             ApiSpareDomain[] apis = http.ConvertXmlToObje(RouteServer.Routes);
             Assert.Equal(4, apis.Length);
             Assert.Equal("http://inactive.invalid", apis[1].DomainUrl);
@@ -46,7 +46,7 @@ namespace Demo.Tests
         [Fact]
         public void CheckNetStatus_PutsAnsweredHostsFirstAndFillsToThree()
         {
-            HttpUitl http = new HttpUitl();
+            HttpUtil http = new HttpUtil();
             List<Domain> domains = http.checkNetStatus(http.ConvertXmlToObje(RouteServer.Routes));
 
             Assert.Equal(3, domains.Count);
@@ -67,7 +67,7 @@ namespace Demo.Tests
         public void CheckNetStatus_WarnsAndGivesNullWithoutAList()
         {
             List<Domain> domains = new List<Domain>();
-            Assert.Equal(1, Warnings.Close(() => domains = new HttpUitl().checkNetStatus(null)));
+            Assert.Equal(1, Warnings.Close(() => domains = new HttpUtil().checkNetStatus(null)));
             Assert.Null(domains);
         }
 

@@ -16,7 +16,7 @@ namespace Demo
     /// Fetches the backup-address list over HTTP, turns the JSON into ApiSpareDomain entries, then
     /// pings each active entry and ranks the results by round-trip time.
     /// </summary>
-    public class HttpUitl
+    public class HttpUtil
     {
         private int index = 1;
         /// <summary>
