@@ -481,7 +481,7 @@ namespace Demo
         /// Invoke on the UI thread. A non-null list replaces the stored one, but the display is not
         /// redrawn here.
         /// </summary>
-        void workder_ValueChanged(object sender, ValueEventArgs e,List<Domain> domainList,int status)
+        void worker_ValueChanged(object sender, ValueEventArgs e,List<Domain> domainList,int status)
         {
             Invoke((MethodInvoker) delegate
                 {

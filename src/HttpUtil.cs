@@ -163,7 +163,7 @@ namespace Demo
         /// Returns null for null or blank input, for a JSON null, or for an empty array. A non-null
         /// result always has at least one entry. Nothing is filtered by Status here.
         /// </summary>
-        public ApiSpareDomain[] ConvertXmlToObje(string json)
+        public ApiSpareDomain[] ConvertJsonToObjects(string json)
         {
             Program.WriteLog("HTTPUtil", "开始转换json=" + json);
             if (json == null || json.Trim().Length == 0)

@@ -109,7 +109,7 @@ namespace Demo
             // LongTimeMethod runs on a thread-pool thread through BeginInvoke. Progress and the
             // final switch to FormDemo return to the UI thread through Invoke.
             LongTimeWork ltw = new LongTimeWork(config);       //长工作    
-            ltw.ValueChanged += workder_ValueChanged;   //注册 ValueChanged 事件    
+            ltw.ValueChanged += worker_ValueChanged;   //注册 ValueChanged 事件    
 
             Action act = new Action(ltw.LongTimeMethod); //Action 是没有返回值的泛型委托     
             act.BeginInvoke(new AsyncCallback(AsyncCallback), act);  //开始执行 Action 里面的方法 ，method 是 AsyncCallback 的Tag 值， 用来传递给 AsyncCallback 委托的参数
@@ -120,7 +120,7 @@ namespace Demo
         /// calls with null keep the measured routes. Status 1 and 2 change the label; any other
         /// status only moves the bar.
         /// </summary>
-        private void workder_ValueChanged(object sender, ValueEventArgs e, List<Domain> domainList, int status)//处理事件  
+        private void worker_ValueChanged(object sender, ValueEventArgs e, List<Domain> domainList, int status)//处理事件  
         {
             if (domainList != null)
             {

@@ -74,7 +74,7 @@ namespace Demo
                 ValueEventArgs args = new ValueEventArgs() { Value = i + 1 };
                 OnValueChanged(args, domainList, ((i==25)?1:-1));
             }
-            ApiSpareDomain[] apis = httpUtil.ConvertXmlToObje(jsonString);
+            ApiSpareDomain[] apis = httpUtil.ConvertJsonToObjects(jsonString);
             Program.WriteLog("启动", "把json转换为域名数组");
             
             for (int i = 75; i < 100; i++)

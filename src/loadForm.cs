@@ -24,12 +24,12 @@ namespace Progress
         private void loadForm_Load(object sender, EventArgs e)
         {
             LongTimeWork ltw = new LongTimeWork(config);
-            ltw.ValueChanged += workder_ValueChanged;
+            ltw.ValueChanged += worker_ValueChanged;
             Action act = new Action(ltw.LongTimeMethod);
             act.BeginInvoke(new AsyncCallback(AsyncCallback), act);
         }
 
-        private void workder_ValueChanged(object sender, ValueEventArgs e, List<Domain> domainList, int status)
+        private void worker_ValueChanged(object sender, ValueEventArgs e, List<Domain> domainList, int status)
         {
             if (domainList != null)
             {

@@ -30,24 +30,24 @@ namespace Demo.Tests
         }
 
         [Fact]
-        public void ConvertXmlToObje_ReadsEntriesAndGivesNullForBlankOrEmpty()
+        public void ConvertJsonToObjects_ReadsEntriesAndGivesNullForBlankOrEmpty()
         {
             HttpUtil http = new HttpUtil();
-            ApiSpareDomain[] apis = http.ConvertXmlToObje(RouteServer.Routes);
+            ApiSpareDomain[] apis = http.ConvertJsonToObjects(RouteServer.Routes);
             Assert.Equal(4, apis.Length);
             Assert.Equal("http://inactive.invalid", apis[1].DomainUrl);
             Assert.False(apis[1].Status);
             Assert.Equal("c", apis[2].Remark);
 
-            Assert.Null(http.ConvertXmlToObje("  "));
-            Assert.Null(http.ConvertXmlToObje("[]"));
+            Assert.Null(http.ConvertJsonToObjects("  "));
+            Assert.Null(http.ConvertJsonToObjects("[]"));
         }
 
         [Fact]
         public void CheckNetStatus_PutsAnsweredHostsFirstAndFillsToThree()
         {
             HttpUtil http = new HttpUtil();
-            List<Domain> domains = http.checkNetStatus(http.ConvertXmlToObje(RouteServer.Routes));
+            List<Domain> domains = http.checkNetStatus(http.ConvertJsonToObjects(RouteServer.Routes));
 
             Assert.Equal(3, domains.Count);
             Assert.Equal(new[] { "http://127.0.0.1", "http://127.0.0.2" }, domains.Take(2).Select(d => d.DomainUrl).OrderBy(u => u));
