@@ -459,9 +459,9 @@ namespace Demo
                     // ShowDialog blocks here until the dialog closes, so loadStatus stays true for
                     // the whole reload.
                     loadForm form = new loadForm(config);
-                    DialogResult r1 = form.ShowDialog();
-                    Console.WriteLine(r1);
-                    if (r1 == DialogResult.OK)
+                    DialogResult result = form.ShowDialog();
+                    Console.WriteLine(result);
+                    if (result == DialogResult.OK)
                     {
                         domainList = form.DomainList;
                         initWidget(domainList,this);

@@ -134,25 +134,25 @@ namespace Demo
 
         private ApiSpareDomain toApi(string json)
         {
-            string temStr = json.Replace("\"", "");
-            Program.WriteLog("toApi", "字段json=" + temStr);
-            string[] reslut = Regex.Split(temStr, ",", RegexOptions.IgnoreCase);
+            string text = json.Replace("\"", "");
+            Program.WriteLog("toApi", "字段json=" + text);
+            string[] fields = Regex.Split(text, ",", RegexOptions.IgnoreCase);
             ApiSpareDomain api = new ApiSpareDomain();
-            for (int i = 0; i < reslut.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
-                string[] temp = reslut[i].Split(new char[] { ':' }, 2);
-                string dStr = temp[0].ToLower();
-                if (dStr == "domainurl")
+                string[] pair = fields[i].Split(new char[] { ':' }, 2);
+                string key = pair[0].ToLower();
+                if (key == "domainurl")
                 {
-                    api.DomainUrl = temp[1];
+                    api.DomainUrl = pair[1];
                 }
-                if (dStr == "status")
+                if (key == "status")
                 {
-                    api.Status = bool.Parse(temp[1]);
+                    api.Status = bool.Parse(pair[1]);
                 }
-                if (dStr == "remark")
+                if (key == "remark")
                 {
-                    api.Remark = temp[1];
+                    api.Remark = pair[1];
                 }
             }
             Program.WriteLog("toApi", "api-url=" + api.DomainUrl);
@@ -299,12 +299,12 @@ namespace Demo
                 return h1.Speed.CompareTo(h2.Speed);
             });
             List<Domain> retList = successNetList;
-            // Example: with 1 success and 4 failures, temp is 2, so the first two failures are
+            // Example: with 1 success and 4 failures, missing is 2, so the first two failures are
             // added and the list holds 3.
-            int temp = 3 - retList.Count;
-            if (temp > 0)
+            int missing = 3 - retList.Count;
+            if (missing > 0)
             {
-                for (int i = 0; i < temp && i < failNetList.Count; i++)
+                for (int i = 0; i < missing && i < failNetList.Count; i++)
                 {
                     retList.Add(failNetList[i]);
                 }

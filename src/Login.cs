@@ -93,9 +93,9 @@ namespace Demo
         {
             if (e.Button == MouseButtons.Left)
             {
-                Point myPosittion = Control.MousePosition;
-                myPosittion.Offset(-mPoint.X, -mPoint.Y);
-                Location = myPosittion;
+                Point myPosition = Control.MousePosition;
+                myPosition.Offset(-mPoint.X, -mPoint.Y);
+                Location = myPosition;
             }
         }
 
