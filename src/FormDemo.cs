@@ -26,7 +26,7 @@ namespace Demo
 
         private void FormDemo_Load(object sender, EventArgs e)
         {
-            logoMin.Image = (Image) ImageUtil.getBitMap(config.LogoMin);
+            logoMin.Image = ImageUtil.getBitMap(config.LogoMin);
             TitleText = config.Title;
             lab_version.Text = config.Version;
             lab_copyright.Text = config.CopyRight;
@@ -389,24 +389,20 @@ namespace Demo
 
         private void showLabelHover(Label label)
         {
-            Bitmap img = Properties.Resources.登录圆_hover;
-            label.Image  = img;
+            label.Image  = Properties.Resources.登录圆_hover;
         }    
         private void showLabelLeave(Label label)
         {
-            Bitmap img = Properties.Resources.btn_login_main;
-            label.Image  = img;
+            label.Image  = Properties.Resources.btn_login_main;
         }
         private void showBtnHover(landptf.controls.ButtonM btn)
         {
-            Bitmap img = Properties.Resources.登录圆_hover;
-            btn.ImageM = img;
+            btn.ImageM = Properties.Resources.登录圆_hover;
             
         }   
         private void showBtnLeave(landptf.controls.ButtonM btn)
         {
-            Bitmap img = Properties.Resources.btn_login_main;
-            btn.ImageM = img;
+            btn.ImageM = Properties.Resources.btn_login_main;
         }
 
         /// <summary>
@@ -513,11 +509,10 @@ namespace Demo
             Action action = ar.AsyncState as Action;
             action.EndInvoke(ar);
 
-            FormDemo form = this;
             MethodInvoker method = () =>
             {
-                form.initWidget(form.domainList,form);
-                form.loadStatus = false;
+                initWidget(domainList,this);
+                loadStatus = false;
             };
 
             //在创建控件的线程(UI线程)上执行

@@ -129,7 +129,7 @@ namespace Demo
             Program.WriteLog("toApis", "json为空...");
             throw new Exception("未获取到URL");
             }
-            return (ApiSpareDomain[])JsonConvert.DeserializeObject<ApiSpareDomain[]>(json);
+            return JsonConvert.DeserializeObject<ApiSpareDomain[]>(json);
         }
 
         private ApiSpareDomain toApi(string json)

@@ -15,8 +15,7 @@ namespace Demo
             if (filePath != null)
             {
                 FileStream fs = File.OpenRead(filePath); //OpenRead
-                int filelength = 0;
-                filelength = (int)fs.Length; //获得文件长度 
+                int filelength = (int)fs.Length; //获得文件长度 
                 Byte[] image = new Byte[filelength]; //建立一个字节数组 
                 fs.Read(image, 0, filelength); //按字节流读取 
                 fs.Close();

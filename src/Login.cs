@@ -102,8 +102,7 @@ namespace Demo
         //记载LOGO
         private void Login_Load(object sender, EventArgs e)
         {
-            Bitmap min = ImageUtil.getBitMap(config.LogoMax);
-            logoMax.Image = (Image)min;
+            logoMax.Image = ImageUtil.getBitMap(config.LogoMax);
             this.TitleText = config.Title;
 
             // LongTimeMethod runs on a thread-pool thread through BeginInvoke. Progress and the

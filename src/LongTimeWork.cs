@@ -54,9 +54,6 @@ namespace Demo
 
         public void LongTimeMethod()
         {
-            string jsonString = null;
-
-
             List<Domain> domainList = null;
             for (int i = 0; i < 25; i++)
             {
@@ -66,7 +63,7 @@ namespace Demo
             }
             Program.WriteLog("启动", "初始化...");
             HttpUtil httpUtil = new HttpUtil();
-            jsonString = httpUtil.GetDomainList(url);
+            string jsonString = httpUtil.GetDomainList(url);
             Program.WriteLog("启动", "获得domain list json");
             for (int i = 25; i < 50; i++)
             {
